@@ -1016,9 +1016,9 @@ public class ThemeQuestionManager : MonoBehaviour
     }
     private void generateHardBirds()
     {
-        Debug.Log("Generating Hard Fish");
+        Debug.Log("Generating Hard Birds");
         int points = 3;
-        generateQuestions(4, 2, points, "Questions/Fish/FishQuestionsHard");
+        generateQuestions(4, 2, points, "Questions/Birds/BirdsQuestionsHard");
     }
     private void generateEasyKarla()
     {
