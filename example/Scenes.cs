@@ -83,10 +83,6 @@ public static class Scenes
         quiz.selectionBtnPrefab = questionButton("QuestionButton", templates);
         quiz.selectionCrossBtnPrefab = questionButton("CrossWordButton", templates);
         quiz.selectionPos = Enumerable.Range(0, 5).Select(i => make("Position" + i, templates).transform).ToList();
-        for (int i = 0; i < quiz.selectionPos.Count; i++)
-        {
-            quiz.selectionPos[i].position = new Vector3(100 * i, 0, 0);
-        }
 
         quiz.QuestionTitleContainer = make("QuestionTitle", null);
         label("Title", quiz.QuestionTitleContainer.transform, string.Empty).color = Color.green;
