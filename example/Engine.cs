@@ -44,8 +44,8 @@ public static class Engine
     }
 
     /// <summary>
-    /// One frame: "touch began|moved|ended X Y" touches the screen, any other line clicks the
-    /// button it names; then Update runs, and a scene that was loaded is built.
+    /// One frame: "touch began|moved|ended|canceled X Y" touches the screen, any other line
+    /// clicks the button it names; then Update runs, and a scene that was loaded is built.
     /// </summary>
     public static void Type(string line)
     {

@@ -232,7 +232,6 @@ public class CrossWordManager : MonoBehaviour
         {
             
             CrosswordHolder.Cross c = gameObject.GetComponent<CrosswordHolder>().getSpecificWord(answ);
-            c.answered = true;
 
             fillCrossWord(c, c.word);
 
@@ -245,6 +244,7 @@ public class CrossWordManager : MonoBehaviour
             // Award is correctAnswerPoints, e.g. 2 at medium difficulty; a wrong answer below
             // sends -1.
             GameObject.Find("GameManager").GetComponent<GameManager>().addCrossAnswer(c, correctAnswerPoints, crossName);
+            c.answered = true;
 
 
             changeRectangleColor(c, crossRectangles[0]);
@@ -297,10 +297,15 @@ public class CrossWordManager : MonoBehaviour
     }
 
     /// <summary>
-    /// num is a word index; -1 means the first unanswered one, taken as cross[crossAnswers.Count].
+    /// num is a word index; -1 means the first unanswered one, and does nothing once all are
+    /// answered.
     /// </summary>
     public void playCrossWord(int num)
     {
+        if (num == -1 && crossAnswers.Count == cross.Count)
+        {
+            return;
+        }
         bg.sprite = bg2;
 
         CrosswordHolder.QuestionsStruct qn;
@@ -312,7 +317,7 @@ public class CrossWordManager : MonoBehaviour
         else
         {
             Debug.Log("Loading PlayCrossWord.Question num is:" + crossAnswers.Count);
-            qn = cross[crossAnswers.Count].question;
+            qn = cross.Find(w => !crossAnswers.Contains(w.word)).question;
         }
 
         

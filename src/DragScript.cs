@@ -53,6 +53,7 @@ public class DragScript : MonoBehaviour
                     } 
                     break;
 
+                case TouchPhase.Canceled:
                 case TouchPhase.Ended:
                     moveAllowed = false;
                     break;

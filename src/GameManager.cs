@@ -109,6 +109,8 @@ public class GameManager : MonoBehaviour
                                 ResultKepp temp = gamesPlayed[i];
                                 temp.answer = true;
                                 gamesPlayed[i] = temp;
+                                addpoints(p);
+                                SavePlayer();
                                 return;
                             }
                         }
@@ -157,10 +159,10 @@ public class GameManager : MonoBehaviour
                 if (p != -1 && ended == false)
                 {
                     addpoints(p);
-                    // bb is the stored Cross object, so setting answered here changes the saved
-                    // entry although crk is a struct copy.
-                    bb.answered = true;
                 }
+                // bb is the stored Cross object, so setting answered here changes the saved
+                // entry although crk is a struct copy.
+                bb.answered = p != -1;
                 SavePlayer();
                 return;
             }
@@ -170,8 +172,8 @@ public class GameManager : MonoBehaviour
                 if (p != -1 && ended == false)
                 {
                     addpoints(p);
-                    crossQuestion.answered = true;
                 }
+                crossQuestion.answered = p != -1;
                 // crossPlayed is a shared list reference, so adding through the copy crk updates
                 // the entry in gamesCrossPlayed.
                 crk.crossPlayed.Add(crossQuestion);

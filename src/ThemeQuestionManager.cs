@@ -172,8 +172,15 @@ public class ThemeQuestionManager : MonoBehaviour
             resultsContainer.SetActive(false);
             questionContainer.SetActive(false);
             AntistixiaContainer.transform.GetChild(0).GetComponent<Text>().text = question;
-            // Clears any half-made selection left from an earlier matching question. Otherwise the
-            // first click here would be treated as the second click of an old pair.
+            // Clears any half-made selection left from an earlier matching question, with its
+            // dimmed item back to full alpha. Otherwise the first click here would be treated as
+            // the second click of an old pair.
+            if (selected != null)
+            {
+                var tempColor = selected.GetComponent<Image>().color;
+                tempColor.a = 1f;
+                selected.GetComponent<Image>().color = tempColor;
+            }
             selected = null;
             correctSelection = null;
             //Remove Listeners

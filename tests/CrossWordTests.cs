@@ -67,6 +67,11 @@ public class CrossWordTests : Play
         Type("Cell8,3", "ΓΕΩΡΓΟΙ");
         Assert.Equal("ΓΕΩΡΓΟΙ", letters(words[2]));
         Assert.Equal(1, manager.points);
+
+        // Right after wrong: the point once, and saved.
+        Type("Cell8,3", "ΨΑΡΑΔΕΣ", "Cell8,3", "ΨΑΡΑΔΕΣ");
+        Assert.Equal(2, manager.points);
+        Assert.Contains(SaveSystem.LoadPlayer().gamesCrossPlayed[0].crossPlayed, c => c.word == "ΨΑΡΑΔΕΣ" && c.answered);
     }
 
     [Fact]
@@ -87,6 +92,13 @@ public class CrossWordTests : Play
         Assert.True(GameObject.Find("CrossWordButton(Clone)").transform.GetChild(1).gameObject.activeSelf);
         Type("ΣΤΑΥΡΟΛΕΞΟ");
         Assert.True(shown("Solved"));
+
+        // Played again after a restart: no points, but a right word is kept for the next run.
+        Type("Restart", "NextWord", words[0].word);
+        Engine.Start("MainMenu");
+        Type("Play", "Human", "ΣΤΑΥΡΟΛΕΞΟ");
+        Assert.Equal(words[0].word, letters(words[0]));
+        Assert.Equal(6, manager.points);
     }
 
     [Fact]
@@ -109,6 +121,10 @@ public class CrossWordTests : Play
         Type("Play", "Birds", "ΣΤΑΥΡΟΛΕΞΟ", "NextWord", "Σταχτοτσικνιάς", "Restart");
         Assert.Equal(string.Empty, letters(words[0]));
         Assert.Null(manager.checkCrossQuestionExistG("BirdsEASY", words[0]));
+
+        // A wrong word after the restart is not taken as answered.
+        Type("NextWord", "Πορφυροπουλάδα");
+        Assert.False(manager.checkCrossQuestionExistG("BirdsEASY", words[0]).answered);
 
         Engine.Start("MainMenu");
         Type("Play", "Birds", "ΣΤΑΥΡΟΛΕΞΟ");

@@ -18,12 +18,12 @@ public class GameManagerTests : Play
         Assert.Equal(2, gm.points);
         Assert.Equal(1, gm.checkExist("1", easy));
 
-        // Wrong, then right: marked right, with no points for the second try.
+        // Wrong, then right: marked right, with the points of the right answer.
         gm.addAnswer("2", "Q2", false, 0, easy);
         Assert.Equal(0, gm.checkExist("2", easy));
         gm.addAnswer("2", "Q2", true, 2, easy);
         Assert.Equal(1, gm.checkExist("2", easy));
-        Assert.Equal(2, gm.points);
+        Assert.Equal(4, gm.points);
 
         // The same number under another difficulty or theme is another question.
         Assert.Equal(-1, gm.checkExist("1", "ΜΕΤΡΙΟ"));

@@ -79,6 +79,16 @@ public class QuizTests : Play
         Assert.Equal(1, manager.points);
         Type("Next");
         Assert.Equal("unlit", mark(1, "3"));
+
+        // Right after wrong: its points once, kept for the next run.
+        Type("3");
+        Type(reply("Ψαράδες"));
+        Type("Next", "3");
+        Type(reply("Ψαράδες"));
+        Engine.Start("MainMenu");
+        Type("Play", "Human", "Harder");
+        Assert.Equal(3, manager.points);
+        Assert.Equal("lit", mark(1, "3"));
     }
 
     [Fact]
