@@ -147,22 +147,22 @@ public class GameManager : MonoBehaviour
         // a real theme.
         if (!crk.theme.Equals("-1"))
         {
-            CrosswordHolder.Cross bb = checkCrossQuestionExistP(crk, crossQuestion);
-            if (bb != null && bb.answered == true)
+            CrosswordHolder.Cross savedQuestion = checkCrossQuestionExistP(crk, crossQuestion);
+            if (savedQuestion != null && savedQuestion.answered == true)
             {
                 Debug.Log("Question exists and answered " + crossQuestion.word);
                 return;
             }
-            else if (bb != null && bb.answered == false)
+            else if (savedQuestion != null && savedQuestion.answered == false)
             {
                 Debug.Log("Question exists and NOT answered " + crossQuestion.word);
                 if (p != -1 && ended == false)
                 {
                     addpoints(p);
                 }
-                // bb is the stored Cross object, so setting answered here changes the saved
-                // entry although crk is a struct copy.
-                bb.answered = p != -1;
+                // savedQuestion is the stored Cross object, so setting answered here changes the
+                // saved entry although crk is a struct copy.
+                savedQuestion.answered = p != -1;
                 SavePlayer();
                 return;
             }
@@ -261,12 +261,12 @@ public class GameManager : MonoBehaviour
     {
         Debug.Log("Checking from GameManger");
         Debug.Log("gamesCrossPlayed.Count-" + gamesCrossPlayed.Count);
-        foreach (CrosswordHolder.Cross crk in crossGame.crossPlayed)
+        foreach (CrosswordHolder.Cross savedQuestion in crossGame.crossPlayed)
         {
-            Debug.Log("crk=" + crk.word + "|rk=" + crossQuestion.word);
-            if (crk.word.Equals(crossQuestion.word))
+            Debug.Log("crk=" + savedQuestion.word + "|rk=" + crossQuestion.word);
+            if (savedQuestion.word.Equals(crossQuestion.word))
             {
-                return crk;
+                return savedQuestion;
 
             }
         }
@@ -283,12 +283,12 @@ public class GameManager : MonoBehaviour
         {
             return null;
         }
-        foreach (CrosswordHolder.Cross crk in crossGame.crossPlayed)
+        foreach (CrosswordHolder.Cross savedQuestion in crossGame.crossPlayed)
         {
-            Debug.Log("crk=" + crk.word + "|rk=" + crossQuestion.word);
-            if (crk.word.Equals(crossQuestion.word))
+            Debug.Log("crk=" + savedQuestion.word + "|rk=" + crossQuestion.word);
+            if (savedQuestion.word.Equals(crossQuestion.word))
             {
-                return crk;
+                return savedQuestion;
 
             }
         }
@@ -404,9 +404,9 @@ public class GameManager : MonoBehaviour
             {
                 Debug.Log("GameManager check inside:");
                 Debug.Log("-" + crk.crossName + " is solved:" + crk.ended);
-                foreach (CrosswordHolder.Cross ccc in crk.crossPlayed)
+                foreach (CrosswordHolder.Cross savedQuestion in crk.crossPlayed)
                 {
-                    Debug.Log("crk=" + ccc.word + "{" + ccc.answered + "}");
+                    Debug.Log("crk=" + savedQuestion.word + "{" + savedQuestion.answered + "}");
                 }
 
             }
