@@ -961,12 +961,10 @@ public class ThemeQuestionManager : MonoBehaviour
 
         generateQuestions(2, 0, points, "Questions/Human/HumanQuestionsEasy");
 
-        string cS = "ΣΤΑΥΡΟΛΕΞΟ";
-        string numS = "-1";
         // The crossword button takes the last selectionPos entry and number "-1", the number
         // highlightQuestions looks for. Its question fields are empty because it opens a scene,
         // not a question.
-        addSelections(Selections.transform.GetChild(2).GetChild(0).transform, difficultyColorSprite[3], numS, cS, selectionPos[selectionPos.Count - 1], string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, 1);
+        addSelections(Selections.transform.GetChild(2).GetChild(0).transform, difficultyColorSprite[3], "-1", "ΣΤΑΥΡΟΛΕΞΟ", selectionPos[selectionPos.Count - 1], string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, 1);
     }
     private void generateMediumHuman()
     {
@@ -989,9 +987,7 @@ public class ThemeQuestionManager : MonoBehaviour
 
         generateQuestions(2, 0, points, "Questions/Fish/FishQuestionsEasy");
 
-        string cS = "ΣΤΑΥΡΟΛΕΞΟ";
-        string numS = "-1";
-        addSelections(Selections.transform.GetChild(2).GetChild(0).transform, difficultyColorSprite[3], numS, cS, selectionPos[selectionPos.Count - 1], string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, 1);
+        addSelections(Selections.transform.GetChild(2).GetChild(0).transform, difficultyColorSprite[3], "-1", "ΣΤΑΥΡΟΛΕΞΟ", selectionPos[selectionPos.Count - 1], string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, 1);
     }
     private void generateMediumFish()
     {
@@ -1011,9 +1007,7 @@ public class ThemeQuestionManager : MonoBehaviour
         int points = 1;
         generateQuestions(2, 0, points, "Questions/Birds/BirdsQuestionsEasy");
 
-        string cS = "ΣΤΑΥΡΟΛΕΞΟ";
-        string numS = "-1";
-        addSelections(Selections.transform.GetChild(2).GetChild(0).transform, difficultyColorSprite[3], numS, cS, selectionPos[selectionPos.Count - 1], string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, 1);
+        addSelections(Selections.transform.GetChild(2).GetChild(0).transform, difficultyColorSprite[3], "-1", "ΣΤΑΥΡΟΛΕΞΟ", selectionPos[selectionPos.Count - 1], string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, 1);
     }
     private void generateMediumBirds()
     {
@@ -1034,9 +1028,7 @@ public class ThemeQuestionManager : MonoBehaviour
 
         generateQuestions(2, 0, points, "Questions/Karla/KarlaQuestionsEasy");
 
-        string cS = "ΣΤΑΥΡΟΛΕΞΟ";
-        string numS = "-1";
-        addSelections(Selections.transform.GetChild(2).GetChild(0).transform, difficultyColorSprite[3], numS, cS, selectionPos[selectionPos.Count - 1], string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, 1);
+        addSelections(Selections.transform.GetChild(2).GetChild(0).transform, difficultyColorSprite[3], "-1", "ΣΤΑΥΡΟΛΕΞΟ", selectionPos[selectionPos.Count - 1], string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, 1);
     }
     private void generateMediumKarla()
     {
@@ -1058,9 +1050,7 @@ public class ThemeQuestionManager : MonoBehaviour
 
         generateQuestions(2, 0, points, "Questions/Animals/AnimalsQuestionsEasy");
 
-        string cS = "ΣΤΑΥΡΟΛΕΞΟ";
-        string numS = "-1";
-        addSelections(Selections.transform.GetChild(2).GetChild(0).transform, difficultyColorSprite[3], numS, cS, selectionPos[selectionPos.Count - 1],string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, 1);
+        addSelections(Selections.transform.GetChild(2).GetChild(0).transform, difficultyColorSprite[3], "-1", "ΣΤΑΥΡΟΛΕΞΟ", selectionPos[selectionPos.Count - 1],string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, 1);
     }
     private void generateMediumAnimals()
     {
@@ -1082,9 +1072,7 @@ public class ThemeQuestionManager : MonoBehaviour
 
         generateQuestions(2, 0, points, "Questions/Flowers/FlowersQuestionsEasy");
 
-        string cS = "ΣΤΑΥΡΟΛΕΞΟ";
-        string numS = "-1";
-        addSelections(Selections.transform.GetChild(2).GetChild(0).transform, difficultyColorSprite[3], numS, cS, selectionPos[selectionPos.Count - 1], string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, 1);
+        addSelections(Selections.transform.GetChild(2).GetChild(0).transform, difficultyColorSprite[3], "-1", "ΣΤΑΥΡΟΛΕΞΟ", selectionPos[selectionPos.Count - 1], string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, 1);
     }
     private void generateMediumFlowers()
     {
